@@ -4,21 +4,21 @@ namespace Beltanor.Extensions.Configuration.FSharp {
     /// Equality, hashing and ordering are structural over the two fields.
     /// </summary>
     [System.Serializable]
-    [Microsoft.FSharp.Core.CompilationMappingAttribute((Microsoft.FSharp.Core.SourceConstructFlags)2)]
+    [Microsoft.FSharp.Core.CompilationMappingAttribute(Microsoft.FSharp.Core.SourceConstructFlags.RecordType)]
     public sealed class ApplicativeErrors<a> : System.IEquatable<ApplicativeErrors<a>>, System.Collections.IStructuralEquatable, System.Collections.IStructuralComparable {
-        [System.Diagnostics.DebuggerBrowsableAttribute((System.Diagnostics.DebuggerBrowsableState)0)]
+        [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal readonly a dk;
-        [System.Diagnostics.DebuggerBrowsableAttribute((System.Diagnostics.DebuggerBrowsableState)0)]
+        [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal readonly Microsoft.FSharp.Collections.FSharpList<a> dl;
 
-        [Microsoft.FSharp.Core.CompilationMappingAttribute((Microsoft.FSharp.Core.SourceConstructFlags)4, 0)]
+        [Microsoft.FSharp.Core.CompilationMappingAttribute(Microsoft.FSharp.Core.SourceConstructFlags.Field, 0)]
         public a First {
             get {
                 return dk;
             }
         }
 
-        [Microsoft.FSharp.Core.CompilationMappingAttribute((Microsoft.FSharp.Core.SourceConstructFlags)4, 1)]
+        [Microsoft.FSharp.Core.CompilationMappingAttribute(Microsoft.FSharp.Core.SourceConstructFlags.Field, 1)]
         public Microsoft.FSharp.Collections.FSharpList<a> Rest {
             get {
                 return dl;

@@ -5,30 +5,30 @@ namespace Beltanor.Extensions.Configuration.FSharp {
     /// structural over the three fields.
     /// </summary>
     [System.Serializable]
-    [Microsoft.FSharp.Core.CompilationMappingAttribute((Microsoft.FSharp.Core.SourceConstructFlags)2)]
+    [Microsoft.FSharp.Core.CompilationMappingAttribute(Microsoft.FSharp.Core.SourceConstructFlags.RecordType)]
     public sealed class AltErrors<a> : System.IEquatable<AltErrors<a>>, System.Collections.IStructuralEquatable, System.IComparable<AltErrors<a>>, System.IComparable, System.Collections.IStructuralComparable, IAltSemiGroup<a, AltErrors<a>> {
-        [System.Diagnostics.DebuggerBrowsableAttribute((System.Diagnostics.DebuggerBrowsableState)0)]
+        [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal readonly a first;
-        [System.Diagnostics.DebuggerBrowsableAttribute((System.Diagnostics.DebuggerBrowsableState)0)]
+        [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal readonly a second;
-        [System.Diagnostics.DebuggerBrowsableAttribute((System.Diagnostics.DebuggerBrowsableState)0)]
+        [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal readonly Microsoft.FSharp.Collections.FSharpList<a> rest;
 
-        [Microsoft.FSharp.Core.CompilationMappingAttribute((Microsoft.FSharp.Core.SourceConstructFlags)4, 0)]
+        [Microsoft.FSharp.Core.CompilationMappingAttribute(Microsoft.FSharp.Core.SourceConstructFlags.Field, 0)]
         public a First {
             get {
                 return first;
             }
         }
 
-        [Microsoft.FSharp.Core.CompilationMappingAttribute((Microsoft.FSharp.Core.SourceConstructFlags)4, 1)]
+        [Microsoft.FSharp.Core.CompilationMappingAttribute(Microsoft.FSharp.Core.SourceConstructFlags.Field, 1)]
         public a Second {
             get {
                 return second;
             }
         }
 
-        [Microsoft.FSharp.Core.CompilationMappingAttribute((Microsoft.FSharp.Core.SourceConstructFlags)4, 2)]
+        [Microsoft.FSharp.Core.CompilationMappingAttribute(Microsoft.FSharp.Core.SourceConstructFlags.Field, 2)]
         public Microsoft.FSharp.Collections.FSharpList<a> Rest {
             get {
                 return rest;
@@ -260,17 +260,17 @@ namespace Beltanor.Extensions.Configuration.FSharp {
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Auto, CharSet = System.Runtime.InteropServices.CharSet.Auto)]
     [Microsoft.FSharp.Core.RequireQualifiedAccessAttribute]
     [System.Diagnostics.DebuggerDisplayAttribute("{__DebugDisplay(),nq}")]
-    [Microsoft.FSharp.Core.CompilationMappingAttribute((Microsoft.FSharp.Core.SourceConstructFlags)1)]
+    [Microsoft.FSharp.Core.CompilationMappingAttribute(Microsoft.FSharp.Core.SourceConstructFlags.SumType)]
     public abstract class Errors<a> : System.IEquatable<Errors<a>>, System.Collections.IStructuralEquatable, System.IComparable<Errors<a>>, System.IComparable, System.Collections.IStructuralComparable {
         [System.Serializable]
         [System.Runtime.CompilerServices.SpecialName]
         [System.Diagnostics.DebuggerTypeProxyAttribute(typeof(Errors<>.AllOfDebugView))]
         [System.Diagnostics.DebuggerDisplayAttribute("{__DebugDisplay(),nq}")]
         public class AllOf : Errors<a> {
-            [System.Diagnostics.DebuggerBrowsableAttribute((System.Diagnostics.DebuggerBrowsableState)0)]
+            [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
             internal readonly ApplicativeErrors<a> item;
 
-            [Microsoft.FSharp.Core.CompilationMappingAttribute((Microsoft.FSharp.Core.SourceConstructFlags)4, 0, 0)]
+            [Microsoft.FSharp.Core.CompilationMappingAttribute(Microsoft.FSharp.Core.SourceConstructFlags.Field, 0, 0)]
             [System.Diagnostics.DebuggerNonUserCodeAttribute]
             public ApplicativeErrors<a> Item {
                 [System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -291,10 +291,10 @@ namespace Beltanor.Extensions.Configuration.FSharp {
         [System.Diagnostics.DebuggerTypeProxyAttribute(typeof(Errors<>.OneOfDebugView))]
         [System.Diagnostics.DebuggerDisplayAttribute("{__DebugDisplay(),nq}")]
         public class OneOf : Errors<a> {
-            [System.Diagnostics.DebuggerBrowsableAttribute((System.Diagnostics.DebuggerBrowsableState)0)]
+            [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
             internal readonly AltErrors<a> item;
 
-            [Microsoft.FSharp.Core.CompilationMappingAttribute((Microsoft.FSharp.Core.SourceConstructFlags)4, 1, 0)]
+            [Microsoft.FSharp.Core.CompilationMappingAttribute(Microsoft.FSharp.Core.SourceConstructFlags.Field, 1, 0)]
             [System.Diagnostics.DebuggerNonUserCodeAttribute]
             public AltErrors<a> Item {
                 [System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -315,10 +315,10 @@ namespace Beltanor.Extensions.Configuration.FSharp {
         /// </summary>
         [System.Runtime.CompilerServices.SpecialName]
         internal class AllOfDebugView {
-            [System.Diagnostics.DebuggerBrowsableAttribute((System.Diagnostics.DebuggerBrowsableState)0)]
+            [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
             internal readonly AllOf _obj;
 
-            [Microsoft.FSharp.Core.CompilationMappingAttribute((Microsoft.FSharp.Core.SourceConstructFlags)4, 0, 0)]
+            [Microsoft.FSharp.Core.CompilationMappingAttribute(Microsoft.FSharp.Core.SourceConstructFlags.Field, 0, 0)]
             [System.Diagnostics.DebuggerNonUserCodeAttribute]
             public ApplicativeErrors<a> Item {
                 [System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -335,10 +335,10 @@ namespace Beltanor.Extensions.Configuration.FSharp {
 
         [System.Runtime.CompilerServices.SpecialName]
         internal class OneOfDebugView {
-            [System.Diagnostics.DebuggerBrowsableAttribute((System.Diagnostics.DebuggerBrowsableState)0)]
+            [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
             internal readonly OneOf _obj;
 
-            [Microsoft.FSharp.Core.CompilationMappingAttribute((Microsoft.FSharp.Core.SourceConstructFlags)4, 1, 0)]
+            [Microsoft.FSharp.Core.CompilationMappingAttribute(Microsoft.FSharp.Core.SourceConstructFlags.Field, 1, 0)]
             [System.Diagnostics.DebuggerNonUserCodeAttribute]
             public AltErrors<a> Item {
                 [System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -356,13 +356,13 @@ namespace Beltanor.Extensions.Configuration.FSharp {
         /// <summary>
         /// The only way to build an AllOf from outside the assembly.
         /// </summary>
-        [Microsoft.FSharp.Core.CompilationMappingAttribute((Microsoft.FSharp.Core.SourceConstructFlags)8, 0)]
+        [Microsoft.FSharp.Core.CompilationMappingAttribute(Microsoft.FSharp.Core.SourceConstructFlags.UnionCase, 0)]
         public static Errors<a> NewAllOf(ApplicativeErrors<a> item) {
             return new AllOf(item);
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute]
-        [System.Diagnostics.DebuggerBrowsableAttribute((System.Diagnostics.DebuggerBrowsableState)0)]
+        [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         public bool IsAllOf {
             [System.Diagnostics.DebuggerNonUserCodeAttribute]
             get {
@@ -370,13 +370,13 @@ namespace Beltanor.Extensions.Configuration.FSharp {
             }
         }
 
-        [Microsoft.FSharp.Core.CompilationMappingAttribute((Microsoft.FSharp.Core.SourceConstructFlags)8, 1)]
+        [Microsoft.FSharp.Core.CompilationMappingAttribute(Microsoft.FSharp.Core.SourceConstructFlags.UnionCase, 1)]
         public static Errors<a> NewOneOf(AltErrors<a> item) {
             return new OneOf(item);
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute]
-        [System.Diagnostics.DebuggerBrowsableAttribute((System.Diagnostics.DebuggerBrowsableState)0)]
+        [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         public bool IsOneOf {
             [System.Diagnostics.DebuggerNonUserCodeAttribute]
             get {
@@ -389,7 +389,7 @@ namespace Beltanor.Extensions.Configuration.FSharp {
         /// the hash, so reassigning them changes both.
         /// </summary>
         [System.Diagnostics.DebuggerNonUserCodeAttribute]
-        [System.Diagnostics.DebuggerBrowsableAttribute((System.Diagnostics.DebuggerBrowsableState)0)]
+        [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         public int Tag {
             [System.Diagnostics.DebuggerNonUserCodeAttribute]
             get {

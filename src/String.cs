@@ -1,5 +1,5 @@
 namespace Beltanor.Extensions.Configuration.FSharp {
-    [Microsoft.FSharp.Core.CompilationMappingAttribute((Microsoft.FSharp.Core.SourceConstructFlags)7)]
+    [Microsoft.FSharp.Core.CompilationMappingAttribute(Microsoft.FSharp.Core.SourceConstructFlags.Module)]
     internal static class String {
         /// <summary>
         /// The value's text after indent levels of two spaces each.
