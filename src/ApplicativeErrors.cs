@@ -7,27 +7,27 @@ namespace Beltanor.Extensions.Configuration.FSharp {
     [Microsoft.FSharp.Core.CompilationMappingAttribute(Microsoft.FSharp.Core.SourceConstructFlags.RecordType)]
     public sealed class ApplicativeErrors<a> : System.IEquatable<ApplicativeErrors<a>>, System.Collections.IStructuralEquatable, System.Collections.IStructuralComparable {
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal readonly a dk;
+        internal readonly a first;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal readonly Microsoft.FSharp.Collections.FSharpList<a> dl;
+        internal readonly Microsoft.FSharp.Collections.FSharpList<a> rest;
 
         [Microsoft.FSharp.Core.CompilationMappingAttribute(Microsoft.FSharp.Core.SourceConstructFlags.Field, 0)]
         public a First {
             get {
-                return dk;
+                return first;
             }
         }
 
         [Microsoft.FSharp.Core.CompilationMappingAttribute(Microsoft.FSharp.Core.SourceConstructFlags.Field, 1)]
         public Microsoft.FSharp.Collections.FSharpList<a> Rest {
             get {
-                return dl;
+                return rest;
             }
         }
 
         public ApplicativeErrors(a first, Microsoft.FSharp.Collections.FSharpList<a> rest) {
-            dk = first;
-            dl = rest;
+            this.first = first;
+            this.rest = rest;
         }
 
         /// <summary>
@@ -38,14 +38,14 @@ namespace Beltanor.Extensions.Configuration.FSharp {
             ApplicativeErrors<a> applicativeErrors = (ApplicativeErrors<a>)obj;
             if (this != null) {
                 if (applicativeErrors != null) {
-                    int num = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<a>(comp, dk, applicativeErrors.dk);
+                    int num = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<a>(comp, first, applicativeErrors.first);
                     if (num < 0) {
                         return num;
                     }
                     if (num > 0) {
                         return num;
                     }
-                    return dl.CompareTo((object)applicativeErrors.dl, comp);
+                    return rest.CompareTo((object)applicativeErrors.rest, comp);
                 }
                 return 1;
             }
@@ -56,8 +56,8 @@ namespace Beltanor.Extensions.Configuration.FSharp {
             if (this != null) {
                 int num = 0;
                 // Fields are folded in reverse declaration order, rest then first, as in AltErrors.
-                num = -1640531527 + (dl.GetHashCode(comp) + ((num << 6) + (num >> 2)));
-                num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<a>(comp, dk) + ((num << 6) + (num >> 2)));
+                num = -1640531527 + (rest.GetHashCode(comp) + ((num << 6) + (num >> 2)));
+                num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<a>(comp, first) + ((num << 6) + (num >> 2)));
                 return num;
             }
             return 0;
@@ -67,8 +67,8 @@ namespace Beltanor.Extensions.Configuration.FSharp {
             if (this != null) {
                 ApplicativeErrors<a> obj2 = obj as ApplicativeErrors<a>;
                 if (obj2 != null) {
-                    if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<a>(comp, dk, obj2.dk)) {
-                        return dl.Equals((object)obj2.dl, comp);
+                    if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<a>(comp, first, obj2.first)) {
+                        return rest.Equals((object)obj2.rest, comp);
                     }
                     return false;
                 }
@@ -84,8 +84,8 @@ namespace Beltanor.Extensions.Configuration.FSharp {
         public bool Equals(ApplicativeErrors<a> obj) {
             if (this != null) {
                 if (obj != null) {
-                    if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<a>(dk, obj.dk)) {
-                        return Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<Microsoft.FSharp.Collections.FSharpList<a>>(dl, obj.dl);
+                    if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<a>(first, obj.first)) {
+                        return Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<Microsoft.FSharp.Collections.FSharpList<a>>(rest, obj.rest);
                     }
                     return false;
                 }

@@ -537,8 +537,8 @@ namespace Beltanor.Extensions.Configuration.FSharp {
             if (obj != null) {
                 ApplicativeErrors<a> item = obj.item;
                 text = "all of these";
-                // The list starts with dk, so an AllOf always renders at least one item line.
-                fSharpList = Microsoft.FSharp.Collections.FSharpList<a>.Cons(item.dk, item.dl);
+                // The list starts with first, so an AllOf always renders at least one item line.
+                fSharpList = Microsoft.FSharp.Collections.FSharpList<a>.Cons(item.first, item.rest);
             } else {
                 OneOf obj2 = (OneOf)this;
                 AltErrors<a> item2 = obj2.item;
