@@ -45,7 +45,7 @@ namespace Beltanor.Extensions.Configuration.FSharp {
                     if (num > 0) {
                         return num;
                     }
-                    return rest.CompareTo((object)applicativeErrors.rest, comp);
+                    return rest.CompareTo(applicativeErrors.rest, comp);
                 }
                 return 1;
             }

@@ -60,30 +60,20 @@ namespace Beltanor.Extensions.Configuration.FSharp {
         public int CompareTo(AltErrors<a> obj) {
             if (this != null) {
                 if (obj != null) {
-                    int num;
-                    System.Collections.IComparer genericComparer = Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;
-                    a left = this.first;
-                    a right = obj.first;
-                    num = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<a>(genericComparer, left, right);
+                    int num = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<a>(Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, first, obj.first);
                     int result;
                     if (num < 0) {
                         result = num;
                     } else if (num > 0) {
                         result = num;
                     } else {
-                        genericComparer = Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;
-                        left = this.second;
-                        right = obj.second;
-                        int num2 = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<a>(genericComparer, left, right);
+                        int num2 = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<a>(Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, second, obj.second);
                         if (num2 < 0) {
                             result = num2;
                         } else if (num2 > 0) {
                             result = num2;
                         } else {
-                            genericComparer = Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;
-                            Microsoft.FSharp.Collections.FSharpList<a> fSharpList = this.rest;
-                            Microsoft.FSharp.Collections.FSharpList<a> obj2 = obj.rest;
-                            result = fSharpList.CompareTo((object)obj2, genericComparer);
+                            result = rest.CompareTo(obj.rest, Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer);
                         }
                     }
                     return result;
@@ -101,35 +91,28 @@ namespace Beltanor.Extensions.Configuration.FSharp {
         public int CompareTo(object obj, System.Collections.IComparer comp) {
             AltErrors<a> altErrors = (AltErrors<a>)obj;
             if (this != null) {
-                if ((AltErrors<a>)obj != null) {
-                    int num;
-                    a left = this.first;
-                    a right = altErrors.first;
-                    num = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<a>(comp, left, right);
+                if (altErrors != null) {
+                    int num = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<a>(comp, first, altErrors.first);
                     int result;
                     if (num < 0) {
                         result = num;
                     } else if (num > 0) {
                         result = num;
                     } else {
-                        left = this.second;
-                        right = altErrors.second;
-                        int num2 = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<a>(comp, left, right);
+                        int num2 = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<a>(comp, second, altErrors.second);
                         if (num2 < 0) {
                             result = num2;
                         } else if (num2 > 0) {
                             result = num2;
                         } else {
-                            Microsoft.FSharp.Collections.FSharpList<a> fSharpList = this.rest;
-                            Microsoft.FSharp.Collections.FSharpList<a> obj2 = altErrors.rest;
-                            result = fSharpList.CompareTo((object)obj2, comp);
+                            result = rest.CompareTo(altErrors.rest, comp);
                         }
                     }
                     return result;
                 }
                 return 1;
             }
-            return ((AltErrors<a>)obj != null) ? (-1) : 0;
+            return (altErrors != null) ? (-1) : 0;
         }
 
         public int GetHashCode(System.Collections.IEqualityComparer comp) {
@@ -141,10 +124,8 @@ namespace Beltanor.Extensions.Configuration.FSharp {
                 // Sums wrap on overflow. Any change must still give equal hashes to values that
                 // Equals(object, comp) finds equal, since both use the same comparer.
                 num = -1640531527 + (this.rest.GetHashCode(comp) + ((num << 6) + (num >> 2)));
-                a value = this.second;
-                num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<a>(comp, value) + ((num << 6) + (num >> 2)));
-                value = this.first;
-                num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<a>(comp, value) + ((num << 6) + (num >> 2)));
+                num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<a>(comp, second) + ((num << 6) + (num >> 2)));
+                num = -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<a>(comp, first) + ((num << 6) + (num >> 2)));
                 return num;
             }
             return 0;
@@ -162,15 +143,9 @@ namespace Beltanor.Extensions.Configuration.FSharp {
             if (this != null) {
                 AltErrors<a> obj2 = obj as AltErrors<a>;
                 if (obj2 != null) {
-                    a x = this.first;
-                    a y = obj2.first;
-                    if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<a>(comp, x, y)) {
-                        x = this.second;
-                        y = obj2.second;
-                        if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<a>(comp, x, y)) {
-                            Microsoft.FSharp.Collections.FSharpList<a> fSharpList = this.rest;
-                            Microsoft.FSharp.Collections.FSharpList<a> obj3 = obj2.rest;
-                            return fSharpList.Equals((object)obj3, comp);
+                    if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<a>(comp, first, obj2.first)) {
+                        if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<a>(comp, second, obj2.second)) {
+                            return rest.Equals((object)obj2.rest, comp);
                         }
                         return false;
                     }
@@ -226,11 +201,8 @@ namespace Beltanor.Extensions.Configuration.FSharp {
         public bool Equals(AltErrors<a> obj) {
             if (this != null) {
                 if (obj != null) {
-                    a x;
                     if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<a>(first, obj.first)) {
-                        x = second;
-                        a y = obj.second;
-                        if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<a>(x, y)) {
+                        if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<a>(second, obj.second)) {
                             return Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<Microsoft.FSharp.Collections.FSharpList<a>>(rest, obj.rest);
                         }
                         return false;
@@ -446,7 +418,7 @@ namespace Beltanor.Extensions.Configuration.FSharp {
         public int CompareTo(object obj, System.Collections.IComparer comp) {
             Errors<a> errors = (Errors<a>)obj;
             if (this != null) {
-                if ((Errors<a>)obj != null) {
+                if (errors != null) {
                     int compareTo;
                     int num = (this is OneOf) ? 1 : 0;
                     int num2 = (errors is OneOf) ? 1 : 0;
@@ -467,7 +439,7 @@ namespace Beltanor.Extensions.Configuration.FSharp {
                 }
                 return 1;
             }
-            return ((Errors<a>)obj != null) ? (-1) : 0;
+            return (errors != null) ? (-1) : 0;
         }
 
         /// <summary>
